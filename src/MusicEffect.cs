@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// No behaviour; both Unity callbacks are empty.
+/// </summary>
+public class MusicEffect : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class TermsOfUse : MonoBehaviour {
+	public bool ok;
+	public GameObject exitDialog;
+	public string url;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnMouseUpAsButton(){
+		// The accept button opens Intro; any other button opens url.
+		if (ok) {
+			Application.LoadLevel ("Intro");
+		} else {
+			Application.OpenURL(url);
+		}
+	}
+}
