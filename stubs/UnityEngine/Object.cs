@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine {
 	public class Object {
@@ -56,6 +57,12 @@ namespace UnityEngine {
 		}
 		internal Component Add(Component component) {
 			component.gameObject = this;
+			// As the engine's serializer does, a new component's public arrays and strings start empty.
+			foreach (FieldInfo f in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
+				if (f.GetValue(component) != null) continue;
+				if (f.FieldType == typeof(string)) f.SetValue(component, "");
+				if (f.FieldType.IsArray) f.SetValue(component, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+			}
 			components.Add(component);
 			return component;
 		}
