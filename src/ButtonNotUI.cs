@@ -154,5 +154,6 @@ public class ButtonNotUI : MonoBehaviour {
 		Application.LoadLevel ("Loading");
 	}
 	void CallHome(){
+		Application.LoadLevel ("Home");
 	}
 }

@@ -16,6 +16,7 @@ public class TermsOfUse : MonoBehaviour {
 	void OnMouseUpAsButton(){
 		// The accept button opens Intro; any other button opens url.
 		if (ok) {
+			PlayerPrefs.SetInt ("CheckTermsOfUse", 1);
 			Application.LoadLevel ("Intro");
 		} else {
 			Application.OpenURL(url);
