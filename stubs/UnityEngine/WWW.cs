@@ -24,7 +24,6 @@ namespace UnityEngine {
 		internal bool Wait() {
 			try { return task.Wait(1000); } catch (AggregateException) { return true; }
 		}
-		public bool isDone { get { return task.IsCompleted; } }
 		public string error { get { return task.IsFaulted ? task.Exception.InnerException.Message : null; } }
 		public byte[] bytes { get { return task.IsCompletedSuccessfully ? task.Result : null; } }
 		public string text { get { return bytes == null ? "" : Encoding.UTF8.GetString(bytes); } }
