@@ -68,6 +68,14 @@ public class RemoteTests : Play {
 		LoadRemotePolicy policy = App(First());
 		GameObject privacy = Privacy();
 		Assert.True(privacy.activeSelf);
+		System.IO.File.Delete(new Uri(policy.GetComponent<TestConnect>().url).LocalPath);
+		Application.internetReachability = NetworkReachability.NotReachable;
+		Host.Run(3);
+		Assert.False(privacy.activeSelf);
+		Write("connect.txt", "ok");
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+		Host.Run(3);
+		Assert.True(privacy.activeSelf);
 		Assert.Null(GameObject.Find("popup"));
 		policy.BtPrivacyShow = LoadRemotePolicy.ParentsControl.Off;
 		Host.Frame();
