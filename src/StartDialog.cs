@@ -35,7 +35,7 @@ public class StartDialog : MonoBehaviour {
 		// Pauses game time and audio while open; OnDisable restores both.
 		Time.timeScale=0;
 		AudioListener.pause=true;
-		TweenParms parms = new TweenParms().Prop("localPosition", Vector3.zero).Ease(EaseType.EaseOutBounce);
+		TweenParms parms = new TweenParms().Prop("localPosition", Vector3.zero).Ease(EaseType.EaseOutBounce).UpdateType(UpdateType.TimeScaleIndependentUpdate);
 		HOTween.To(sub.transform, 1,parms).ApplyCallback(CallbackType.OnComplete,EnableBox);
 	}
 	void EnableBox(){

@@ -1,6 +1,7 @@
 // Stand-in for the HOTween tween library: HOTween.To moves the named Vector3 properties of a target
-// from their start values to the end values, linear or bounce-out, every frame on unscaled time,
-// ends exactly on the end values and then calls OnComplete once.
+// from their start values to the end values, linear or bounce-out, every frame on scaled time (on
+// unscaled time with UpdateType.TimeScaleIndependentUpdate), ends exactly on the end values and
+// then calls OnComplete once.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,11 +14,13 @@ namespace Holoville.HOTween.Core {
 
 namespace Holoville.HOTween {
 	public enum EaseType { Linear, EaseOutBounce }
+	public enum UpdateType { Update, TimeScaleIndependentUpdate }
 
 	public class TweenParms {
 		internal List<string> names = new List<string>();
 		internal List<Vector3> ends = new List<Vector3>();
 		internal EaseType ease;
+		internal UpdateType update;
 		public TweenParms Prop(string propName, Vector3 endValue) {
 			names.Add(propName);
 			ends.Add(endValue);
@@ -25,6 +28,10 @@ namespace Holoville.HOTween {
 		}
 		public TweenParms Ease(EaseType easeType) {
 			ease = easeType;
+			return this;
+		}
+		public TweenParms UpdateType(UpdateType updateType) {
+			update = updateType;
 			return this;
 		}
 	}
@@ -62,7 +69,7 @@ namespace Holoville.HOTween {
 					tweeners.Remove(t);
 					continue;
 				}
-				t.elapsed += Time.unscaledDeltaTime;
+				t.elapsed += t.parms.update == UpdateType.TimeScaleIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime;
 				float done = Math.Min(t.elapsed / t.duration, 1);
 				float eased = t.parms.ease == EaseType.EaseOutBounce ? BounceOut(done) : done;
 				for (int i = 0; i < t.properties.Length; i++) {
