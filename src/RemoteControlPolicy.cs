@@ -15,6 +15,10 @@ public class RemoteControlPolicy : MonoBehaviour {
 		if (GameObject.Find("LoadAdsApp") != null) {
 			RemoteCtrl = GameObject.Find("LoadAdsApp").GetComponent<LoadRemotePolicy>();
 			TestConnect = GameObject.Find ("LoadAdsApp").GetComponent<TestConnect>();
+		}else{
+			// Without LoadAdsApp there are no flags or connection to follow.
+			enabled=false;
+			return;
 		}
 		// Applies the server flag once on scene load; Update then keeps the button in step with
 		// connectivity every frame.

@@ -81,6 +81,7 @@ public class RemoteTests : Play {
 		Host.Frame();
 		Assert.False(privacy.activeSelf);
 		policy.gameObject.SetActive(false);
+		Privacy();
 		App(First(), connected: false);
 		Assert.False(Privacy().activeSelf);
 	}
