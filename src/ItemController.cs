@@ -77,9 +77,12 @@ public class ItemController : MonoBehaviour {
 		if(checkWaiting){
 			if (isEnd) {
 				ct+=Time.deltaTime;
-				// The delay reuses stateAnimation, counted in whole seconds; ct is never reset, so
-				// ShowObject runs every frame from then on.
-				if(ct>=stateAnimation)ShowObject ();
+				// The delay reuses stateAnimation, counted in whole seconds; ShowObject runs once, then
+				// the wait ends.
+				if(ct>=stateAnimation){
+					ShowObject ();
+					checkWaiting=false;
+				}
 					}
 		}
 	}
@@ -176,7 +179,7 @@ public class ItemController : MonoBehaviour {
 	void ChangePosAndImage(){
 		RunActionChangeImage ();
 		ChangeZ ();
-		if (curentState == State.NextHelp) {
+		if (nextState == State.NextHelp) {
 			NextHelp();		
 				}
 	}

@@ -52,8 +52,9 @@ public class StepsTests : Play {
 		step.multiHelp = true;
 		step.curentState = ItemController.State.HiddenAndShow;
 		step.nextState = ItemController.State.RunAnimation;
-		step.obAction = new[] { a, b };
+		step.obAction = new[] { a, b, a };
 		step.stateAnimation = 3;
+		step.checkWaiting = true;
 		Host.Frame();
 		Host.Tap(o);
 		Assert.False(a.activeSelf || o.collider2D.enabled);
@@ -63,6 +64,7 @@ public class StepsTests : Play {
 			Host.Tap(o);
 			Assert.Equal(state, animator.GetInteger("state"));
 		}
+		Host.Run(6);
 	}
 
 	[Fact]
