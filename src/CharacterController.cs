@@ -32,7 +32,7 @@ public class CharacterController : MonoBehaviour {
 				Animator an = obKhoc[1].GetComponent<Animator> ();
 				an.SetInteger ("state", 1);
 			}
-			if(khoc!=null){
+			if(cuoi!=null){
 				cuoi.Stop ();			
 			}
 				}
@@ -56,7 +56,7 @@ public class CharacterController : MonoBehaviour {
 			Animator an = obKhoc[1].GetComponent<Animator> ();
 			an.SetInteger ("state", 0);
 		}
-		if(khoc!=null){
+		if(cuoi!=null){
 			cuoi.Stop ();			
 		}
 		if(khoc!=null){

@@ -27,8 +27,8 @@ public class LevelController : MonoBehaviour {
 			}
 			gameObject.collider2D.enabled=true;
 			// The first jump comes after `level` seconds and then repeats every (unlocked - 1)
-			// seconds; unlocked 3 gives 2 seconds.
-			InvokeRepeating("Jump",level,PlayerPrefs.GetInt("Level",1)-1);
+			// seconds, at least 1; unlocked 3 gives 2 seconds.
+			InvokeRepeating("Jump",level,Mathf.Max(1,PlayerPrefs.GetInt("Level",1)-1));
 		}else{
 			for (int i = 0; i < transform.childCount; i++) {
 				transform.GetChild(i).gameObject.GetComponent<UseImageControl>().Show(0);

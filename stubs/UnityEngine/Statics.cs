@@ -1,5 +1,5 @@
 // Stand-in for the Unity 4 engine's static services: Application (scene loads, URLs and quitting
-// are handed to Host), PlayerPrefs (in memory), Time, Input, Debug and Random.
+// are handed to Host), PlayerPrefs (in memory), Time, Input, Debug, Random and Mathf.
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -57,6 +57,12 @@ namespace UnityEngine {
 		static System.Random random = new System.Random();
 		public static int Range(int min, int max) {
 			return random.Next(min, max);
+		}
+	}
+
+	public static class Mathf {
+		public static int Max(int a, int b) {
+			return System.Math.Max(a, b);
 		}
 	}
 }
