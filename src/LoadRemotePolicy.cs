@@ -17,7 +17,7 @@ public class LoadRemotePolicy : MonoBehaviour {
 	
 	public int loadTime=5;
 	public int showTime=2;
-	private string StringDataJson;
+	private string StringData;
 	public ParentsControl BtPrivacyShow;
 	public PolicyControl PolicyShow = PolicyControl.On;
 	private bool CountTime;
@@ -47,8 +47,8 @@ public class LoadRemotePolicy : MonoBehaviour {
 		// On a failed request nothing is parsed, so the flags keep their inspector defaults
 		// (PolicyShow starts On).
 		if(www.error == null){
-			StringDataJson = www.text.ToString();
-			ParseDataServerEnd(StringDataJson);
+			StringData = www.text;
+			ParseDataServerEnd(StringData);
 		}
 	}
 	void ParseDataServerEnd(string data){
@@ -70,16 +70,16 @@ public class LoadRemotePolicy : MonoBehaviour {
 	IEnumerator WaitForRequestData(WWW www){
 		yield return www;
 		if(www.error == null){
-			StringDataJson = www.text.ToString();
-			ParseDataServer(StringDataJson);
+			StringData = www.text;
+			ParseDataServer(StringData);
 		}
 	}
 	void ParseDataServer(string data){
 		// Expects at least nine entries in a fixed order: 0 privacy, 1 policy, 2 case, 3 load
 		// time, 4 show time, 5 to 8 ads and images.
 		string [] avs = data.Split("|"[0]);
-		string[] adsInapp = avs [0].Split("="[0]);
-		string[] xmlimage = avs [1].Split("="[0]);
+		string[] privacy = avs [0].Split("="[0]);
+		string[] policy = avs [1].Split("="[0]);
 		string isOn = "on";
 		string[] loadtime = avs [3].Split("="[0]);
 		string[] showtime = avs [4].Split("="[0]);
@@ -96,12 +96,12 @@ public class LoadRemotePolicy : MonoBehaviour {
 		string[] adsInappList = avs [6].Split("="[0]);
 		GameObject.Find ("LoadAdsApp").GetComponent<LoadAdsInApp> ().ParseDataServer (adsInappControl[1], adsInappList[1]);
 		// The match is case-sensitive and exact, so "On" or "on " turns the button Off.
-		if (adsInapp[1].Equals(isOn)) {
+		if (privacy[1].Equals(isOn)) {
 			BtPrivacyShow = ParentsControl.On;
 		} else{
 			BtPrivacyShow = ParentsControl.Off;
 		}
-		if (xmlimage[1].Equals(isOn)) {
+		if (policy[1].Equals(isOn)) {
 			PolicyShow = PolicyControl.On;
 		} else{
 			PolicyShow = PolicyControl.Off;
