@@ -72,9 +72,9 @@ public class Man6Control : MonoBehaviour {
 		}
 		// Taps stay off until Unlog turns the collider back on.
 		gameObject.collider2D.enabled=false;
-		GameObject effect= Instantiate(preItem) as GameObject;
-		effect.transform.parent=parent.transform;
-		effect.transform.localScale=new Vector3(1,1,1);
+		GameObject item= Instantiate(preItem) as GameObject;
+		item.transform.parent=parent.transform;
+		item.transform.localScale=new Vector3(1,1,1);
 		// The index is set on preItem after the copy is made, so it reaches later copies.
 		preItem.GetComponent<UseImageControl>().SetIndex(index);
 		index++;
