@@ -5,7 +5,7 @@ public class UseImageControl : MonoBehaviour {
 	public bool random;
 	public bool check;
 	public int id;
-	private bool visiable;
+	private bool isHidden;
 	// Use this for initialization
 	void Start () {
 		render=GetComponent<SpriteRenderer>();
@@ -20,7 +20,7 @@ public class UseImageControl : MonoBehaviour {
 		render.sprite=sprite[id];
 			check=false;
 		}
-		if(visiable){
+		if(isHidden){
 			Color color=gameObject.GetComponent<SpriteRenderer>().color;
 			// Fades 0.005 alpha per frame, so full opacity takes 200 frames; the speed follows the
 			// frame rate.
@@ -39,7 +39,7 @@ public class UseImageControl : MonoBehaviour {
 		check=true;
 	}
 	void Hidden(){
-		visiable=true;
+		isHidden=true;
 	}
 	void SetStateDefault(){
 		print ("acx");
