@@ -12,7 +12,7 @@ public class ButtonNotUI : MonoBehaviour {
 	public bool isHelp;
 	Vector3 saveScale;
 	int tempIndex = 0;
-	int type=0;
+	int closeIndex=0;
 	bool checkHelp2 = false;
 	public bool isStart;
 	public bool haveSub = false;
@@ -133,11 +133,11 @@ public class ButtonNotUI : MonoBehaviour {
 		obRun.GetComponent<PlaySoundController> ().isNowPlay = true;
 			// Each call moves to the next obClose entry; after obClose.Length calls it throws
 			// IndexOutOfRange.
-			if (type == 1) {
-				obClose[type].GetComponent<UseSubGameobject>().checkturn=2;
+			if (closeIndex == 1) {
+				obClose[closeIndex].GetComponent<UseSubGameobject>().checkturn=2;
 		}
-			obClose [type].GetComponent<UseSubGameobject> ().HiddenSub ();
-			type++;
+			obClose [closeIndex].GetComponent<UseSubGameobject> ().HiddenSub ();
+			closeIndex++;
 	}
 	void CallKhanlau(){
 		obRun.SetActive (true);
